@@ -1,0 +1,36 @@
+using Sitecore.Configuration;
+using System;
+using System.Web;
+using Sitecore.Web;
+
+namespace Sitecore.Support
+{
+    public class IllegalCharactersChecker : IHttpModule
+    {
+        private void BeginRequestHandler(object sender, EventArgs e)
+        {
+            try
+            {
+                // The result is discarded. The call is made only to see whether it throws
+                // ArgumentException on the request address.
+                WebUtil.GetRequestExtension();
+            }
+            catch (ArgumentException)
+            {
+                Context.Items["SitecoreOn"] = false;
+                string itemNotFoundUrl = Settings.ItemNotFoundUrl;
+                // Passing true ends the response here, so later request handling is skipped.
+                HttpContext.Current.Response.Redirect(itemNotFoundUrl, true);
+            }
+        }
+
+        public void Dispose()
+        {
+        }
+
+        public void Init(HttpApplication context)
+        {
+            context.BeginRequest += new EventHandler(this.BeginRequestHandler);
+        }
+    }
+}
