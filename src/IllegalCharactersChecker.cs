@@ -18,9 +18,8 @@ namespace Sitecore.Support
             catch (ArgumentException)
             {
                 Context.Items["SitecoreOn"] = false;
-                string itemNotFoundUrl = Settings.ItemNotFoundUrl;
                 // Passing true ends the response here, so later request handling is skipped.
-                HttpContext.Current.Response.Redirect(itemNotFoundUrl, true);
+                HttpContext.Current.Response.Redirect(Settings.ItemNotFoundUrl, true);
             }
         }
 
@@ -30,7 +29,7 @@ namespace Sitecore.Support
 
         public void Init(HttpApplication context)
         {
-            context.BeginRequest += new EventHandler(this.BeginRequestHandler);
+            context.BeginRequest += this.BeginRequestHandler;
         }
     }
 }
