@@ -18,7 +18,7 @@ namespace Sitecore.Support.Pipelines.HttpRequest
             {
                 // Profiling and tracing are still switched off by hand when the base step throws.
                 Tracer.Info("Ending diagnostics.");
-                Sitecore.Diagnostics.DiagnosticContext diagnostics = Context.Diagnostics;
+                DiagnosticContext diagnostics = Context.Diagnostics;
                 diagnostics.Profiling = false;
                 diagnostics.Tracing = false;
             }
